@@ -1,5 +1,4 @@
 #!/bin/bash
-# Starts the site in src, or in the folder given, with the API stand-in.
 site=$(realpath "${1:-src}")
 run=$(mktemp -d)
 trap 'kill 0' EXIT

@@ -7,9 +7,9 @@
         {
             var password = prompt('请输入房间密码');
             var x = new XMLHttpRequest();
-            x.open('GET', 'D_Rooms.aspx?action=verify&RoomID=' + roomID, false);
+            x.open('GET', 'D_Rooms.aspx?action=verify&RoomID=' + roomID + '&Password=' + encodeURIComponent(password), false);
             x.send();
-            x.responseText == password ? open('/Plugins/Chat/room/ChatFrame.html?UserName=' + userName + '&ID=' + roomID) : alert('房间密码错误');
+            x.responseText == 'True' ? open('/Plugins/Chat/room/ChatFrame.html?UserName=' + encodeURIComponent(userName) + '&ID=' + roomID) : alert('房间密码错误');
         }
     </script>
 </head>

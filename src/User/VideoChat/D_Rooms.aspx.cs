@@ -40,13 +40,13 @@ public partial class User_VideoChat_D_Rooms : System.Web.UI.Page
             sb += "<li>";
             if (dr["IsPassword"].ToString() == "1")
             {
-                sb += "<a  onclick='alertWin(260,130,\"" + UserName + "\"," + dr["ID"] + "," + dr["VideoHallID"] + ")'" + " target='_blank'>";
-                sb += dr["RoomName"]+"(锁)";
+                sb += "<a  onclick='alertWin(260,130,\"" + Server.HtmlEncode(HttpUtility.JavaScriptStringEncode(UserName)) + "\"," + dr["ID"] + "," + dr["VideoHallID"] + ")'" + " target='_blank'>";
+                sb += HttpUtility.HtmlEncode(dr["RoomName"])+"(锁)";
             }
             else
             {
-                sb += "<a href='\\Plugins\\Chat\\room\\ChatFrame.html?UserName=" + UserName + "&ID=" + dr["ID"] + "' target='_blank'>";
-                sb += dr["RoomName"];
+                sb += "<a href='\\Plugins\\Chat\\room\\ChatFrame.html?UserName=" + Server.UrlEncode(UserName) + "&ID=" + dr["ID"] + "' target='_blank'>";
+                sb += HttpUtility.HtmlEncode(dr["RoomName"]);
             }
             
             sb += "</a>";
@@ -59,7 +59,7 @@ public partial class User_VideoChat_D_Rooms : System.Web.UI.Page
     {
         M_VideoRoom Model = b_VideoRoom.GetSelect(Convert.ToInt32(Request["RoomID"]));
         
-        Response.Write(Model.Password);
+        Response.Write(Model.Password == Request["Password"]);
         Response.Flush();
         Response.Close();
 

@@ -15,9 +15,9 @@ public partial class User_VideoChat_TopPage : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        Response.Write(Request["id"]);
+        Response.Write(Server.HtmlEncode(Request["id"]));
         EvreTix.Model.M_UserInfo mit = userB.GetLogin();
-        lblUserName.Text = mit.UserName;
+        lblUserName.Text = Server.HtmlEncode(mit.UserName);
         EvreTix.Model.M_Uinfo mui = userB.GetUserBaseByuserid(mit.UserID);
         imgUserPic.ImageUrl = mui.UserFace;
     }
