@@ -33,9 +33,7 @@ public partial class User_VideoChat_Default : System.Web.UI.Page
     protected void verify()
     {
 
-        EvreTix.Model.M_UserInfo Model = new EvreTix.Model.M_UserInfo();
-        
-        Model = userB.AuthenticateUser(Request["UserName"], Request["PassWord"]);
+        EvreTix.Model.M_UserInfo Model = userB.AuthenticateUser(Request["UserName"], Request["PassWord"]);
         if (Model.IsNull)
         {
             Response.Write("Fail");
