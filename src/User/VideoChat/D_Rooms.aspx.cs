@@ -16,7 +16,7 @@ public partial class User_VideoChat_D_Rooms : System.Web.UI.Page
     M_VideoRoom m_VideoRoom = new M_VideoRoom();
     B_RoomInfo b_roominfo = new B_RoomInfo();
     B_User userB = new B_User();
-    public string ss = "";
+    public string roomPassword = "";
     protected void Page_Load(object sender, EventArgs e)
     {
         if (Request["ID"] != null)
@@ -51,7 +51,7 @@ public partial class User_VideoChat_D_Rooms : System.Web.UI.Page
             
             sb += "</a>";
             sb += "</li>";
-            ss = dr["Password"].ToString();
+            roomPassword = dr["Password"].ToString();
         }
         Rooms.InnerHtml = "<ul>" + sb + "</ul>";
     }
